@@ -33,13 +33,15 @@ namespace VCFToolBox
                 // mid-load. pictureBox2 covers the list as a loading indicator.
                 this.BTN_next.Enabled = false;
                 this.pictureBox2.Enabled = this.pictureBox2.Visible = true;
+                List<string> _failed = null;
                 await Task.Run(() =>
                 {
-                    VcfConverter.AddFiles(_dialog.FileNames);
+                    _failed = VcfConverter.AddFiles(_dialog.FileNames);
                     this.UpdateViewList();
                 });
                 this.BTN_next.Enabled = true;
                 this.pictureBox2.Enabled = this.pictureBox2.Visible = false;
+                ShowUnreadFiles(_failed);
             }
         }
 
@@ -63,13 +65,15 @@ namespace VCFToolBox
             {
                 this.BTN_next.Enabled = false;
                 this.pictureBox2.Enabled = this.pictureBox2.Visible = true;
+                List<string> _failed = null;
                 await Task.Run(() =>
                 {
-                    VcfConverter.AddFolder(_dialog.FileName, _cb.IsChecked);
+                    _failed = VcfConverter.AddFolder(_dialog.FileName, _cb.IsChecked);
                     this.UpdateViewList();
                 });
                 this.BTN_next.Enabled = true;
                 this.pictureBox2.Enabled = this.pictureBox2.Visible = false;
+                ShowUnreadFiles(_failed);
             }
         }
 
@@ -138,6 +142,12 @@ namespace VCFToolBox
             // Control values are read here on the UI thread because the worker thread below must
             // not touch WinForms controls.
             string _output = this.TXTB_output.Text;
+            if (_output.Length == 0)
+            {
+                // An empty output would write split files to the drive's root.
+                MessageBox.Show("Choose an output first.", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             bool _removeduplicates = this.CHB_removeduplicates.Checked;
             bool _firstname = this.CHB_firstname.Checked;
             bool _lastname = this.CHB_lastname.Checked;
@@ -145,23 +155,46 @@ namespace VCFToolBox
             bool _email = this.CHB_email.Checked;
             bool _merge = this.RBTN_merge.Checked;
             this.pictureBox3.Enabled = this.pictureBox3.Visible = true;
-            await Task.Run(() =>
+            try
             {
-                // This runs before merge or split, even when the flag is false, so the written
-                // output follows the current duplicate choice and not the all-fields pass done by
-                // UpdateViewList.
-                VcfConverter.RemoveDuplicates(_removeduplicates, _firstname, _lastname, _mobilenumber, _email);
-                if (_merge)
+                await Task.Run(() =>
                 {
-                    VcfConverter.MergeVCF(_output);
-                }
-                else
-                {
-                    VcfConverter.SplitVCF(_output);
-                }
-                MessageBox.Show("Processing completed successfully.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            });
+                    // This runs before merge or split, even when the flag is false, so the written
+                    // output follows the current duplicate choice and not the all-fields pass done by
+                    // UpdateViewList.
+                    VcfConverter.RemoveDuplicates(_removeduplicates, _firstname, _lastname, _mobilenumber, _email);
+                    if (_merge)
+                    {
+                        VcfConverter.MergeVCF(_output);
+                    }
+                    else
+                    {
+                        VcfConverter.SplitVCF(_output);
+                    }
+                    MessageBox.Show("Processing completed successfully.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                });
+            }
+            catch (Exception ex)
+            {
+                // A failed write is shown, and the overlay below is still hidden.
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             this.pictureBox3.Enabled = this.pictureBox3.Visible = false;
+        }
+
+        private void RBTN_merge_CheckedChanged(object sender, EventArgs e)
+        {
+            // The output is a file for merge and a folder for split, so a path browsed for one
+            // operation is dropped when the operation changes.
+            this.TXTB_output.Text = "";
+        }
+
+        private void ShowUnreadFiles(List<string> failed)
+        {
+            if (failed.Count > 0)
+            {
+                MessageBox.Show("These files could not be read:\n" + string.Join("\n", failed), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
         }
 
         private void CHB_removeduplicates_CheckedChanged(object sender, EventArgs e)
@@ -509,6 +542,7 @@ namespace VCFToolBox
             this.RBTN_merge.TabStop = true;
             this.RBTN_merge.Text = "Merge";
             this.RBTN_merge.UseVisualStyleBackColor = true;
+            this.RBTN_merge.CheckedChanged += new System.EventHandler(this.RBTN_merge_CheckedChanged);
             // 
             // LBL_output
             // 

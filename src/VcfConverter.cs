@@ -50,12 +50,13 @@ namespace VCFToolBox
         /// <summary>
         /// Adds multiple VCF files to the collection of VCard objects.
         /// Each file is deserialized, and its content is added to the s_VCards list.
-        /// Note: The catch block is empty, meaning if a file cannot be deserialized, 
-        /// it will be silently ignored. This could result in missing data without alerting the user.
+        /// A file that cannot be deserialized is skipped and returned with its error.
         /// </summary>
         /// <param name="files">Array of file paths to the VCF files.</param>
-        public static void AddFiles(string[] files)
+        /// <returns>The files that could not be read, each with its error.</returns>
+        public static List<string> AddFiles(string[] files)
         {
+            List<string> failed = new List<string>();
             for (int I = 0; I < files.Length; I++)
             {
                 IEnumerable<VCard> vcards = null;
@@ -65,8 +66,9 @@ namespace VCFToolBox
                     // path, so one bad file never stops a batch.
                     vcards = Deserializer.Deserialize(files[I]);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    failed.Add(files[I] + ": " + ex.Message);
                 }
                 // When a file fails, vcards stays null and nothing is added for that file.
                 if (vcards != null)
@@ -75,6 +77,7 @@ namespace VCFToolBox
                         s_VCards.Add(item);
                     }
             }
+            return failed;
         }
         /// <summary>
         /// Searches a folder for all VCF files and adds them to the s_VCards list.
@@ -82,11 +85,12 @@ namespace VCFToolBox
         /// </summary>
         /// <param name="folder">Path to the folder containing VCF files.</param>
         /// <param name="subdirs">Whether to include files in subdirectories.</param>
-        public static void AddFolder(string folder, bool subdirs)
+        /// <returns>The files that could not be read, each with its error.</returns>
+        public static List<string> AddFolder(string folder, bool subdirs)
         {
             // Directory.GetFiles throws if the folder does not exist, and that exception is not
             // caught here.
-            AddFiles(Directory.GetFiles(folder, "*.vcf", subdirs ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly));
+            return AddFiles(Directory.GetFiles(folder, "*.vcf", subdirs ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly));
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace VCFToolBox.Tests
         }
 
         [Fact]
-        public void NextShowsOutputPageAndPreviousHidesIt()
+        public void NextAndPreviousToggleOutputPageAndOperationChangeClearsOutput()
         {
             using (MainForm form = new MainForm())
             {
@@ -33,6 +33,10 @@ namespace VCFToolBox.Tests
                 Panel page = Cards.Field<Panel>(form, "panel1");
                 Cards.Field<Button>(form, "BTN_next").PerformClick();
                 Assert.True(page.Visible);
+                TextBox output = Cards.Field<TextBox>(form, "TXTB_output");
+                output.Text = "merged.vcf";
+                Cards.Field<RadioButton>(form, "RBTN_split").Checked = true;
+                Assert.Equal("", output.Text);
                 Cards.Field<Button>(form, "BTN_previous").PerformClick();
                 Assert.False(page.Visible);
             }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using MixERP.Net.VCards;
@@ -13,15 +14,16 @@ namespace VCFToolBox.Tests
         }
 
         [Fact]
-        public void AddFilesReadsCardsAndSkipsBrokenFiles()
+        public void AddFilesReadsCardsAndReturnsBrokenFiles()
         {
             string folder = Cards.Folder();
             string good = Cards.Write(folder, "good.vcf",
                 "BEGIN:VCARD\nVERSION:2.1\nFN:Ann\n  Lee\nN:Lee;Ann\nitem1.TEL;CELL:+1 555\nEMAIL;TYPE=\"home,pref\":ann@example.com\nURL:docs/ann\nEND:VCARD\n",
                 Cards.Card("Bob", "O\\;Ray", "2", "bob@example.com"));
             Directory.CreateDirectory(Path.Combine(folder, "broken.vcf"));
-            VcfConverter.AddFiles(new[] { good, Path.Combine(folder, "broken.vcf"), Cards.Write(folder, "empty.vcf") });
+            List<string> failed = VcfConverter.AddFiles(new[] { good, Path.Combine(folder, "broken.vcf"), Cards.Write(folder, "empty.vcf") });
 
+            Assert.StartsWith(Path.Combine(folder, "broken.vcf") + ": ", Assert.Single(failed));
             Assert.Equal(2, VcfConverter.VCards.Count);
             VCard ann = VcfConverter.VCards[0];
             Assert.Equal(new[] { "Ann Lee", "Ann", "Lee", "+1 555", "ann@example.com", "docs/ann" },
