@@ -176,7 +176,7 @@ namespace VCFToolBox
             }
             catch (Exception ex)
             {
-                // A failed write is shown, and the overlay below is still hidden.
+                // A failed write is shown, and the overlay is hidden below as after a success.
                 MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             this.pictureBox3.Enabled = this.pictureBox3.Visible = false;
