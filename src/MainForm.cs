@@ -230,7 +230,6 @@ namespace VCFToolBox
 
             IReadOnlyList<VCard> _vcards = VcfConverter.VCards;
             IReadOnlyList<VCard> _dvcards = VcfConverter.DistinctVCards;
-            VCardEqualityComparer comparer = new VCardEqualityComparer(true, true, true, true);
 
             List<ListViewItem> _items = new List<ListViewItem>();
 
